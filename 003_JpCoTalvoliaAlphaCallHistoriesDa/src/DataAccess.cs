@@ -68,7 +68,7 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories.DataAccess
         /// Count(DB) - 全件, 先頭/末尾のDateTime
         /// </summary>
         /// <returns>着信履歴の件数, 先頭/末尾のDateTime</returns>
-        public static (int count, DateTime firstTime, DateTime lastTime) CountFirstLast()
+        public static (int Count, DateTime FirstTime, DateTime LastTime) CountFirstLast()
         {
             // public APIs
 

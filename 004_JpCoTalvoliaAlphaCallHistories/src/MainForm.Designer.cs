@@ -239,7 +239,7 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories
             // 
             // MainForm
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(20F, 38F);
+            this.AutoScaleDimensions = new System.Drawing.SizeF(10F, 19F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1384, 761);
             this.Controls.Add(this.MainSplitContainer);

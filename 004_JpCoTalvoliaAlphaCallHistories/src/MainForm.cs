@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Jp.Co.Talvolia.Alpha.CallHistories.Common.Constants;
-using Jp.Co.Talvolia.Alpha.CallHistories.Common.Extensions;
 using Jp.Co.Talvolia.Alpha.CallHistories.Common.Logger;
 using Jp.Co.Talvolia.Alpha.CallHistories.CallHistoriesControl;
 using Jp.Co.Talvolia.Alpha.CallHistories.CallHistoriesView.Pages;

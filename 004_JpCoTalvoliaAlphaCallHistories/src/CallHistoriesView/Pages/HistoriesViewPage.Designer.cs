@@ -57,7 +57,7 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories.CallHistoriesView.Pages
             this.HistoriesDataGridView.Name = "HistoriesDataGridView";
             this.HistoriesDataGridView.ReadOnly = true;
             this.HistoriesDataGridView.RowHeadersVisible = false;
-            this.HistoriesDataGridView.RowTemplate.Height = 21;
+            this.HistoriesDataGridView.RowTemplate.Height = 30;
             this.HistoriesDataGridView.Size = new System.Drawing.Size(767, 369);
             this.HistoriesDataGridView.TabIndex = 0;
             // 

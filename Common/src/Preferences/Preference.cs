@@ -1,0 +1,13 @@
+namespace Jp.Co.Talvolia.Alpha.CallHistories.Common.Preferences
+{
+    /// <summary>
+    /// ソフトウェアの設定情報です(CallHistories.json)。
+    /// </summary>
+    public class Preference
+    {
+        /// <summary>
+        /// ダイヤルカットが有効な場合はtrueです。
+        /// </summary>
+        public bool DialCut { get; set; }
+    }
+}
