@@ -26,7 +26,7 @@ namespace CallHistories.Tests
         [Fact]
         public async Task SearchThenExecute_WritesTheCsvIntoTheProgramFolder()
         {
-            DataAccessTests.InsertMinutes(0, 2);
+            Records.Store(T0);
             var finished = new TaskCompletionSource<(bool, int)>();
             Action<bool, int> onFinished = (result, count) => finished.TrySetResult((result, count));
             _controller.FinishedExecuteOutput += onFinished;
@@ -35,10 +35,9 @@ namespace CallHistories.Tests
             {
                 Assert.True((await _controller.SearchOutput(new DataOutputCommandArgs { FileName = "controller-test.csv", FromFirst = true, ToLast = true })).Result);
                 await _controller.ExecuteOutput(new DataOutputCommandArgs { DeleteAfter = false });
-                // The stored raws are no records, so the file holds only its header.
-                Assert.Equal((true, 0), await Wait.For(finished.Task));
-                Assert.Equal(Texts.CSV_HEADER_LINES, File.ReadAllLines(fileName, Constant.OutputFileEncoding));
-                Assert.Equal(2, DataAccess.Count(DateTime.MinValue, DateTime.MaxValue));
+                Assert.Equal((true, 3), await Wait.For(finished.Task));
+                Assert.Equal(4, File.ReadAllLines(fileName, Constant.OutputFileEncoding).Length);
+                Assert.Equal(3, DataAccess.Count(DateTime.MinValue, DateTime.MaxValue));
             }
             finally
             {
@@ -50,8 +49,7 @@ namespace CallHistories.Tests
         [Fact]
         public async Task ExecuteWithDeleteAfter_RemovesTheRange_AndTheHeaderFollows()
         {
-            DataAccess.Insert(new[] { Records.Outgoing, Records.Incoming, Records.Absense }
-                .Select((raw, i) => new Jp.Co.Talvolia.Alpha.CallHistories.Common.Histories.UnidentifiedInformation { ReceiveTime = T0.AddMinutes(i), Raw = raw }), 1000, 10);
+            Records.Store(T0);
             var searched = new TaskCompletionSource<int>();
             var finished = new TaskCompletionSource<int>();
             Action<bool, int> onSearched = (result, count) => searched.TrySetResult(count);

@@ -1,11 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading.Tasks;
 using Jp.Co.Talvolia.Alpha.CallHistories.Common.Constants;
+using Jp.Co.Talvolia.Alpha.CallHistories.Common.Histories;
 using Xunit;
 using DataAccess = Jp.Co.Talvolia.Alpha.CallHistories.DataAccess.DataAccess;
 
@@ -37,6 +39,14 @@ namespace CallHistories.Tests
             (28, "T0103203"), (61, "09012345678"), (93, "000020"), (99, "003"), (102, "0312340001"), (134, "001"));
         internal static readonly string Master = Make("M", "240315101500", (28, "03"), (30, "240315080000"));
         internal static readonly string Logout = "00010001001X";
+
+        /// <summary>
+        /// Stores the outgoing, incoming and absense records as received a minute apart from first.
+        /// </summary>
+        internal static void Store(DateTime first)
+        {
+            DataAccess.Insert(new[] { Outgoing, Incoming, Absense }.Select((raw, i) => new UnidentifiedInformation { ReceiveTime = first.AddMinutes(i), Raw = raw }), 1000, 10);
+        }
     }
 
     /// <summary>
