@@ -48,7 +48,6 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories.UnitConnect
                 stream.ReadTimeout = Timeout.Infinite;
                 lock (_locker)
                 {
-                    _client?.Close();
                     _client = client;
                 }
                 new Thread(() => Receive(reader)) { IsBackground = true }.Start();
