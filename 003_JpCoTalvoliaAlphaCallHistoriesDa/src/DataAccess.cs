@@ -31,8 +31,8 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories.DataAccess
                 // null, Insert and Delete do nothing.
                 return;
             }
-            // A fresh dao is built on every call, so calling Initialize twice replaces the earlier
-            // instance without terminating its connection.
+            // A fresh dao is built on every call; the earlier one is terminated first.
+            _dao?.Terminate();
             _dao = new SQLiteDao();
             _dao.Initialize(DataBaseFileName);
         }

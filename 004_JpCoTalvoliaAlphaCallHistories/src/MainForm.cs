@@ -263,12 +263,15 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories
         private UserControl ChangePage(Constant.ViewType type)
         {
             // The page is created on the calling thread, and only the panel swap is marshalled.
-            // Old pages are removed from the panel but not disposed here.
+            // Old pages are removed from the panel and disposed.
             var page = GeneratePage(type);
 
             var process = new Action(() =>
             {
+                var oldPages = new Control[PagePanel.Controls.Count];
+                PagePanel.Controls.CopyTo(oldPages, 0);
                 PagePanel.Controls.Clear();
+                foreach (var oldPage in oldPages) oldPage.Dispose();
                 if (page != null)
                 {
                     PagePanel.Controls.Add(page);

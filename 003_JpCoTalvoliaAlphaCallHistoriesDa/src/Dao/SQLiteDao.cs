@@ -77,8 +77,7 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories.DataAccess.Dao
         /// <param name="dbFileName">DBファイル名(フルパスで)</param>
         public void Initialize(string dbFileName)
         {
-            // HasInitialized is never set in the shown code, so this guard does not stop a second
-            // initialization.
+            // A second call before Terminate keeps the open connection.
             if (HasInitialized) return;
 
             Logger.Info("DB file: " + dbFileName);
@@ -114,6 +113,7 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories.DataAccess.Dao
                     throw;
                 }
             }
+            HasInitialized = true;
         }
 
         /// <summary>
@@ -207,6 +207,7 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories.DataAccess.Dao
                     _connection = null;
                     Logger.Debug("DB connect closed.");
                 }
+                HasInitialized = false;
             }
         }
 
@@ -427,7 +428,7 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories.DataAccess.Dao
                         catch (Exception ex)
                         {
                             // Rollback
-                            command.Transaction.Rollback();
+                            command.Transaction?.Rollback();
                             throw ex;
                         }
                     }
@@ -483,7 +484,7 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories.DataAccess.Dao
                         catch (Exception ex)
                         {
                             // Rollback
-                            command.Transaction.Rollback();
+                            command.Transaction?.Rollback();
                             throw ex;
                         }
                     }

@@ -68,11 +68,10 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories.CallHistoriesControl.CommandParser.
             // 処理終了時点の状態を取得
             var tuple = DataAccess.CountFirstLast();
 
-            // This is true even when the write failed; only OutputCount and the counts after any
-            // deletion tell the caller what happened.
-            return new DataOutputCommandResult(true)
+            // A failed write gives a failed result and OutputCount -1 (nothing written).
+            return new DataOutputCommandResult(result)
             {
-                OutputCount = historyInformationsFile.Count(),
+                OutputCount = result ? historyInformationsFile.Count() : -1,
                 HistoriesCount = tuple.Count,
                 FirstDateTime = tuple.FirstTime,
                 LastDateTime = tuple.LastTime

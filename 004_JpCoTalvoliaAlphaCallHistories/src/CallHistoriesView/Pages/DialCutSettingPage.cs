@@ -38,11 +38,14 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories.CallHistoriesView.Pages
 
         /// <summary>
         /// The header is off while the command runs. It comes back here only on failure; otherwise
-        /// it stays off until OK or Cancel is clicked.
+        /// it stays off until OK or Cancel is clicked. Start and cancel are off from the click on, so
+        /// the command is sent once and the page stays until it ends.
         /// </summary>
         private async void SettingButton_ClickAsync(object sender, System.EventArgs e)
         {
             Controller.Instance.EnableHeader(false);
+            SettingButton.Enabled = false;
+            CancelButton.Enabled = false;
             bool success = (await Controller.Instance.SetDialCut(new SetDialCutCommandArgs
             {
                 Enable = EnableRadioButton.Checked,

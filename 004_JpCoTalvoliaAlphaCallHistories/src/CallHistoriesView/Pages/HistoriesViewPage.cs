@@ -38,6 +38,7 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories.CallHistoriesView.Pages
             }
 
             Controller.Instance.UpdateHistoriesView += OnUpdateHistoriesView;
+            Disposed += (sender, e) => Controller.Instance.UpdateHistoriesView -= OnUpdateHistoriesView;
         }
 
         /// <summary>
