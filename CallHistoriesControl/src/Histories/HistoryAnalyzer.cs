@@ -294,9 +294,9 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories.CallHistoriesControl.Histories
                 error = true;
                 return DateTime.MinValue;
             }
-            string str2 = "20" + str.Substring(0, 2) + "/" + str.Substring(2, 2) + "/" + str.Substring(4, 2) + " " + str.Substring(6, 2) + ":" + str.Substring(8, 2) + ":" + str.Substring(10, 2);
+            string dateTimeText = "20" + str.Substring(0, 2) + "/" + str.Substring(2, 2) + "/" + str.Substring(4, 2) + " " + str.Substring(6, 2) + ":" + str.Substring(8, 2) + ":" + str.Substring(10, 2);
             DateTime time;
-            error = !DateTime.TryParse(str2, out time);
+            error = !DateTime.TryParse(dateTimeText, out time);
             if (!error)
             {
                 return time;
@@ -374,7 +374,7 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories.CallHistoriesControl.Histories
         /// The 33-character caller field starts with a type character and the rest is laid out per
         /// type; only "T" fills the extension and sending numbers.
         /// </summary>
-        private static (string managedId, string callerId, string extenssionNumber, string sendingNumber) StrToCaller(string str, out bool error)
+        private static (string managedId, string callerNumber, string extensionNumber, string sendingNumber) StrToCaller(string str, out bool error)
         {
             if ((str == null) || (str.Length != 33))
             {

@@ -12,12 +12,12 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories.CallHistoriesControl.Utils
     /// </summary>
     internal sealed class BufferingHelper
     {
-        private static readonly System.Lazy<BufferingHelper> _lasy = new System.Lazy<BufferingHelper>(() => new BufferingHelper());
+        private static readonly System.Lazy<BufferingHelper> _lazy = new System.Lazy<BufferingHelper>(() => new BufferingHelper());
         internal static BufferingHelper Instance
         {
             get
             {
-                return _lasy.Value;
+                return _lazy.Value;
             }
         }
         private StringBuilder _buffer = new StringBuilder();

@@ -44,7 +44,7 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories.CallHistoriesView.Parts
             errorMessage = string.Empty;
 
             // TextBoxに入力された値をリストに
-            List<string> textes = new List<string>
+            List<string> texts = new List<string>
             {
                 YearTextBox.Text,
                 MonthTextBox.Text,
@@ -54,7 +54,7 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories.CallHistoriesView.Parts
             };
 
             // うち1つでも未入力があるとき
-            if (textes.Any(s => s.Length == 0))
+            if (texts.Any(s => s.Length == 0))
             {
                 // The empty check must run first, because IsValidNumber also fails on "" and would
                 // give the wrong message.
@@ -63,20 +63,20 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories.CallHistoriesView.Parts
             }
 
             // うち1つでも数値以外の文字があるとき
-            if (textes.Any(s => !ValidateCommon.IsValidNumber(s)))
+            if (texts.Any(s => !ValidateCommon.IsValidNumber(s)))
             {
                 errorMessage = Texts.MES_INVALID_CHAR_DATETIME;
                 return false;
             }
 
             // int型のリストに変換
-            List<int> dayInts = textes.ConvertAll(s => int.Parse(s));
+            List<int> numbers = texts.ConvertAll(s => int.Parse(s));
             {
                 // うち1つでもDateTimeとして不正な値があるとき
-                string dayParesable = $"20{dayInts[0]:00}/{dayInts[1]}/{dayInts[2]} {dayInts[3]}:{dayInts[4]}:{Second}";
+                string dateTimeText = $"20{numbers[0]:00}/{numbers[1]}/{numbers[2]} {numbers[3]}:{numbers[4]}:{Second}";
                 // DateTime.TryParse rejects out-of-range parts, e.g. 24/2/30 10:5 gives "2024/2/30
                 // 10:5:0", which fails.
-                if (!DateTime.TryParse(dayParesable, out result))
+                if (!DateTime.TryParse(dateTimeText, out result))
                 {
                     errorMessage = DisplayName + Texts.MES_INVALID_VALUE_DATETIME;
                     return false;

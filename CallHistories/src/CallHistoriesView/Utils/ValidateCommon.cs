@@ -13,11 +13,11 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories.CallHistoriesView.Utils
         /// <summary>
         /// IPアドレスを判定する正規表現
         /// </summary>
-        /// <param name="IpAddress">IPアドレス</param>
+        /// <param name="ipAddress">IPアドレス</param>
         /// <returns></returns>
-        public static bool CheckIpAddress(string IpAddress)
+        public static bool CheckIpAddress(string ipAddress)
         {
-            Match match = IpAddressRegex.Match(IpAddress);
+            Match match = IpAddressRegex.Match(ipAddress);
             if (!match.Success)
             {
                 return false;

@@ -38,24 +38,24 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories.CallHistoriesControl.CommandParser.
             DateTime toTime = dataOutputArgs.ToLast ? DateTime.MaxValue : dataOutputArgs.ToTime;
 
             // 対象の履歴情報を取得
-            IEnumerable<IHistoryInformation> historyInformation = DataAccess.Select(fromTime, toTime);
+            IEnumerable<IHistoryInformation> storedHistories = DataAccess.Select(fromTime, toTime);
 
             // ファイル出力用の通話履歴情報を作成
-            List<IHistoryInformation> historyInformationsFile = new(historyInformation.Count());
-            foreach (IHistoryInformation historyInformationTmp in historyInformation)
+            List<IHistoryInformation> historiesForFile = new(storedHistories.Count());
+            foreach (IHistoryInformation storedHistory in storedHistories)
             {
                 // Records are re-analyzed from their raw data with the stored receive time; a null
                 // analysis result is dropped, so OutputCount can be lower than the number of
                 // selected records.
-                var historyInformationForFile = HistoryAnalyzer.AnalyzeHistoryInformation(historyInformationTmp.Raw, false, historyInformationTmp.ReceiveTime);
-                if (historyInformationForFile != null)
+                var historyForFile = HistoryAnalyzer.AnalyzeHistoryInformation(storedHistory.Raw, false, storedHistory.ReceiveTime);
+                if (historyForFile != null)
                 {
-                    historyInformationsFile.Add(historyInformationForFile);
+                    historiesForFile.Add(historyForFile);
                 }
             }
 
             // 履歴の出力を実施
-            bool result = DataOutput.Write(dataOutputArgs.FileName, historyInformationsFile);
+            bool result = DataOutput.Write(dataOutputArgs.FileName, historiesForFile);
 
             // 書き込みが成功し、出力後削除が設定されている場合はデータを削除
             if (result && dataOutputArgs.DeleteAfter)
@@ -71,7 +71,7 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories.CallHistoriesControl.CommandParser.
             // A failed write gives a failed result and OutputCount -1 (nothing written).
             return new DataOutputCommandResult(result)
             {
-                OutputCount = result ? historyInformationsFile.Count() : -1,
+                OutputCount = result ? historiesForFile.Count() : -1,
                 HistoriesCount = tuple.Count,
                 FirstDateTime = tuple.FirstTime,
                 LastDateTime = tuple.LastTime
