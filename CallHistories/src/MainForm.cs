@@ -64,7 +64,7 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories
             {
                 if (Controller.Instance.InitError == Controller.InitErrorType.Database)
                 {
-                    MessageBox.Show(this, Jp.Co.Talvolia.Alpha.CallHistories.Common.Constants.Texts.MES_ERROR_CANNOT_ACCESS_DATABASE, Jp.Co.Talvolia.Alpha.CallHistories.Common.Constants.Texts.MESSAGE_BOX_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(this, Texts.MES_ERROR_CANNOT_ACCESS_DATABASE, Texts.MESSAGE_BOX_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
                 Close();
             }
@@ -76,7 +76,7 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories
             {
                 // Closing is blocked while logged in, so the user must log out first.
                 e.Cancel = true;
-                MessageBox.Show(this, Jp.Co.Talvolia.Alpha.CallHistories.Common.Constants.Texts.MES_FORM_CLOSING_IN_LOGIN, Jp.Co.Talvolia.Alpha.CallHistories.Common.Constants.Texts.MESSAGE_BOX_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(this, Texts.MES_FORM_CLOSING_IN_LOGIN, Texts.MESSAGE_BOX_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
 
@@ -160,9 +160,9 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories
             _isLogin = isLogin;
             var process = new Action(() =>
             {
-                LoginButton.Text = _isLogin ? Jp.Co.Talvolia.Alpha.CallHistories.Common.Constants.Texts.MES_LOGOUT : Jp.Co.Talvolia.Alpha.CallHistories.Common.Constants.Texts.MES_LOGIN;
+                LoginButton.Text = _isLogin ? Texts.MES_LOGOUT : Texts.MES_LOGIN;
 
-                ListenStatusLabel.Text = _isLogin ? Jp.Co.Talvolia.Alpha.CallHistories.Common.Constants.Texts.MES_LISTENING : string.Empty;
+                ListenStatusLabel.Text = _isLogin ? Texts.MES_LISTENING : string.Empty;
             });
             if (InvokeRequired) Invoke(process);
             else process();
@@ -190,7 +190,7 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories
                 return;
             }
 
-            ShowError(Jp.Co.Talvolia.Alpha.CallHistories.Common.Constants.Texts.MES_FILE_OUTPUT_FAILURE);
+            ShowError(Texts.MES_FILE_OUTPUT_FAILURE);
 
             // Each failure path re-enables the header and returns to the histories or blank page.
             SetEnableHeader(true);
@@ -209,7 +209,7 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories
                 return;
             }
 
-            ShowError(Jp.Co.Talvolia.Alpha.CallHistories.Common.Constants.Texts.MES_FILE_OUTPUT_FAILURE);
+            ShowError(Texts.MES_FILE_OUTPUT_FAILURE);
 
             SetEnableHeader(true);
             Controller.Instance.ShowHistoriesOrBlankPage();
@@ -227,7 +227,7 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories
                 return;
             }
 
-            ShowError(Jp.Co.Talvolia.Alpha.CallHistories.Common.Constants.Texts.MES_DIAL_CUT_SETTING_FAILURE);
+            ShowError(Texts.MES_DIAL_CUT_SETTING_FAILURE);
 
             SetEnableHeader(true);
             Controller.Instance.ShowHistoriesOrBlankPage();
@@ -288,8 +288,7 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories
         private UserControl GeneratePage(Constant.ViewType view)
         {
             UserControl result;
-            Type page;
-            if (_pageTable.TryGetValue(view, out page))
+            if (_pageTable.TryGetValue(view, out Type page))
             {
                 // The page type needs a public parameterless constructor.
                 result = Activator.CreateInstance(page) as UserControl;
@@ -327,7 +326,7 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories
         {
             var process = new Action(() =>
             {
-                System.Windows.Forms.MessageBox.Show(this, message, Jp.Co.Talvolia.Alpha.CallHistories.Common.Constants.Texts.MESSAGE_BOX_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(this, message, Texts.MESSAGE_BOX_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             });
             if (InvokeRequired) Invoke(process);
             else process();

@@ -26,7 +26,7 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories.DataOutput
             // only once per process. The check is not synchronized across threads.
             if (_dao == null)
             {
-                _dao = new CSVDao(Common.Constants.Constant.OutputFileEncoding, Texts.CSV_HEADER_LINES);
+                _dao = new CSVDao(Constant.OutputFileEncoding, Texts.CSV_HEADER_LINES);
             }
             return _dao.Write(fileName, value);
         }

@@ -1,6 +1,7 @@
 using Jp.Co.Talvolia.Alpha.CallHistories.Common.Histories;
 using Jp.Co.Talvolia.Alpha.CallHistories.Common.Logger;
 using System;
+using System.Text.RegularExpressions;
 
 namespace Jp.Co.Talvolia.Alpha.CallHistories.CallHistoriesControl.Histories
 {
@@ -20,7 +21,7 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories.CallHistoriesControl.Histories
         {
             if (string.IsNullOrEmpty(raw))
             {
-                Logger.Warn($"invalid call-hist info format: null or empty");
+                Logger.Warn("invalid call-hist info format: null or empty");
                 return null;
             }
             if (!CheckLength(raw))
@@ -111,7 +112,7 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories.CallHistoriesControl.Histories
         {
             if (raw.Length < HISTORY_DATA_FIXED_BYTE_LENGTH)
             {
-                Logger.Warn($"invalid outgoing information (too short)");
+                Logger.Warn("invalid outgoing information (too short)");
                 return null;
             }
             var info = new OutgoingInformation
@@ -162,7 +163,7 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories.CallHistoriesControl.Histories
         {
             if (raw.Length < HISTORY_DATA_FIXED_BYTE_LENGTH)
             {
-                Logger.Warn($"invalid incoming information (too short)");
+                Logger.Warn("invalid incoming information (too short)");
                 return null;
             }
             var info = new IncomingInformation
@@ -204,7 +205,7 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories.CallHistoriesControl.Histories
         {
             if (raw.Length < HISTORY_DATA_FIXED_BYTE_LENGTH)
             {
-                Logger.Warn($"invalid absense information (too short)");
+                Logger.Warn("invalid absense information (too short)");
                 return null;
             }
             var info = new AbsenseInformation
@@ -236,7 +237,7 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories.CallHistoriesControl.Histories
         {
             if (raw.Length < HISTORY_DATA_FIXED_BYTE_LENGTH)
             {
-                Logger.Warn($"invalid master machine information (too short)");
+                Logger.Warn("invalid master machine information (too short)");
                 return null;
             }
             var info = new MasterMachineInfomation
@@ -269,7 +270,7 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories.CallHistoriesControl.Histories
         {
             if (raw.Length < 12)
             {
-                Logger.Warn($"invalid logout information (too short)");
+                Logger.Warn("invalid logout information (too short)");
                 return null;
             }
             var info = new LogoutInformation
@@ -287,16 +288,15 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories.CallHistoriesControl.Histories
         /// 2024/03/15 09:30:00. On any failure returns DateTime.MinValue, which the view uses to
         /// fall back to the raw text.
         /// </summary>
-        private static DateTime StrToDateTime(String str, out bool error)
+        private static DateTime StrToDateTime(string str, out bool error)
         {
-            if ((str == null) || (str.Length != 12) || !System.Text.RegularExpressions.Regex.IsMatch(str, "^[0-9]*$"))
+            if ((str == null) || (str.Length != 12) || !Regex.IsMatch(str, "^[0-9]*$"))
             {
                 error = true;
                 return DateTime.MinValue;
             }
             string dateTimeText = "20" + str.Substring(0, 2) + "/" + str.Substring(2, 2) + "/" + str.Substring(4, 2) + " " + str.Substring(6, 2) + ":" + str.Substring(8, 2) + ":" + str.Substring(10, 2);
-            DateTime time;
-            error = !DateTime.TryParse(dateTimeText, out time);
+            error = !DateTime.TryParse(dateTimeText, out DateTime time);
             if (!error)
             {
                 return time;
@@ -310,13 +310,12 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories.CallHistoriesControl.Histories
         /// </summary>
         private static TimeSpan StrToTimeSpan(string str, out bool error)
         {
-            if ((str == null) || (str.Length != 6) || !System.Text.RegularExpressions.Regex.IsMatch(str, "^[0-9]*$"))
+            if ((str == null) || (str.Length != 6) || !Regex.IsMatch(str, "^[0-9]*$"))
             {
                 error = true;
                 return TimeSpan.MinValue;
             }
-            int hour;
-            if (!int.TryParse(str.Substring(0, 2), out hour))
+            if (!int.TryParse(str.Substring(0, 2), out int hour))
             {
                 error = true;
                 return TimeSpan.MinValue;
@@ -346,7 +345,7 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories.CallHistoriesControl.Histories
             if ((str == null) || (str.Length != 8))
             {
                 error = true;
-                return new ValueTuple<string, string, string>(string.Empty, string.Empty, string.Empty);
+                return (string.Empty, string.Empty, string.Empty);
             }
             error = false;
             var managedId = str.Substring(0, 1);
@@ -367,7 +366,7 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories.CallHistoriesControl.Histories
                     error = true;
                     break;
             }
-            return new ValueTuple<string, string, string>(managedId, chargerId, groupNumber);
+            return (managedId, chargerId, groupNumber);
         }
 
         /// <summary>
@@ -379,7 +378,7 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories.CallHistoriesControl.Histories
             if ((str == null) || (str.Length != 33))
             {
                 error = true;
-                return new ValueTuple<string, string, string, string>(string.Empty, string.Empty, string.Empty, string.Empty);
+                return (string.Empty, string.Empty, string.Empty, string.Empty);
             }
             error = false;
             var managedId = str.Substring(0, 1);
@@ -411,7 +410,7 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories.CallHistoriesControl.Histories
                     error = true;
                     break;
             }
-            return new ValueTuple<string, string, string, string>(managedId, callerNumber, extensionNumber, sendingNumber);
+            return (managedId, callerNumber, extensionNumber, sendingNumber);
         }
 
         /// <summary>
@@ -423,7 +422,7 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories.CallHistoriesControl.Histories
             if ((str == null) || (str.Length != 33))
             {
                 error = true;
-                return new ValueTuple<string, string, string>(string.Empty, string.Empty, string.Empty);
+                return (string.Empty, string.Empty, string.Empty);
             }
             error = false;
             var managedId = str.Substring(0, 1);
@@ -460,7 +459,7 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories.CallHistoriesControl.Histories
                     }
                     break;
             }
-            return new ValueTuple<string, string, string>(managedId, calleeNumber, extensionNumber);
+            return (managedId, calleeNumber, extensionNumber);
         }
 
         /// <summary>

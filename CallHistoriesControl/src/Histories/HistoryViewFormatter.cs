@@ -16,7 +16,7 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories.CallHistoriesControl.Histories
         /// <summary>
         /// Logout and unknown records, and records whose type does not match their id, give null.
         /// </summary>
-        public static List<String> ToView(IHistoryInformation history)
+        public static List<string> ToView(IHistoryInformation history)
         {
             switch (history.HistoriesId)
             {
@@ -32,7 +32,7 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories.CallHistoriesControl.Histories
             return null;
         }
 
-        private static List<String> MakeOutgoingView(OutgoingInformation o)
+        private static List<string> MakeOutgoingView(OutgoingInformation o)
         {
             if (o == null)
             {
@@ -67,7 +67,7 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories.CallHistoriesControl.Histories
             return lines;
         }
 
-        private static List<String> MakeIncomingView(IncomingInformation i)
+        private static List<string> MakeIncomingView(IncomingInformation i)
         {
             if (i == null)
             {
@@ -98,7 +98,7 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories.CallHistoriesControl.Histories
             return lines;
         }
 
-        private static List<String> MakeAbsenseView(AbsenseInformation r)
+        private static List<string> MakeAbsenseView(AbsenseInformation r)
         {
             if (r == null)
             {
@@ -129,7 +129,7 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories.CallHistoriesControl.Histories
             return lines;
         }
 
-        private static List<String> MakeMasterView(MasterMachineInfomation m)
+        private static List<string> MakeMasterView(MasterMachineInfomation m)
         {
             if (m == null)
             {

@@ -1,5 +1,3 @@
-using Jp.Co.Talvolia.Alpha.CallHistories.Common;
-using Jp.Co.Talvolia.Alpha.CallHistories.Common.Logger;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -12,7 +10,7 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories.CallHistoriesControl.Utils
     /// </summary>
     internal sealed class BufferingHelper
     {
-        private static readonly System.Lazy<BufferingHelper> _lazy = new System.Lazy<BufferingHelper>(() => new BufferingHelper());
+        private static readonly Lazy<BufferingHelper> _lazy = new Lazy<BufferingHelper>(() => new BufferingHelper());
         internal static BufferingHelper Instance
         {
             get
@@ -47,7 +45,7 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories.CallHistoriesControl.Utils
             {
                 if (this._buffer.Length > 0)
                 {
-                    ret = string.Copy(this._buffer.ToString());
+                    ret = this._buffer.ToString();
                     this._buffer.Clear();
                 }
             }

@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.IO;
-using Jp.Co.Talvolia.Alpha.CallHistories.Common;
-using Jp.Co.Talvolia.Alpha.CallHistories.Common.Formatter;
+using Jp.Co.Talvolia.Alpha.CallHistories.Common.Histories;
+using Jp.Co.Talvolia.Alpha.CallHistories.DataOutput.Formatter;
 
 namespace Jp.Co.Talvolia.Alpha.CallHistories.DataOutput.Dao
 {
@@ -37,14 +37,14 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories.DataOutput.Dao
         /// </summary>
         /// <param name="fileName">ファイル名</param>
         /// <param name="value">書き込み情報</param>
-        public bool Write(string fileName, IEnumerable<Common.Histories.IHistoryInformation> value)
+        public bool Write(string fileName, IEnumerable<IHistoryInformation> value)
         {
             // All records are formatted before the file is opened, so a formatting exception
             // leaves an existing file untouched. Count() may enumerate the source an extra time.
             var stringList = new List<string>(value.Count());
             foreach (var data in value)
             {
-                stringList.Add(Formatter.HistoryCsvFormatter.ToCsv(data));
+                stringList.Add(HistoryCsvFormatter.ToCsv(data));
             }
 
             // false means overwrite: any existing file is replaced, not appended to.

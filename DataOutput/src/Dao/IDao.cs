@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Jp.Co.Talvolia.Alpha.CallHistories.Common;
+using Jp.Co.Talvolia.Alpha.CallHistories.Common.Histories;
 
 namespace Jp.Co.Talvolia.Alpha.CallHistories.DataOutput.Dao
 {
@@ -14,6 +14,6 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories.DataOutput.Dao
         /// <param name="fileName"></param>
         /// <param name="value"></param>
         /// <returns></returns>
-        bool Write(string fileName, IEnumerable<Common.Histories.IHistoryInformation> value);
+        bool Write(string fileName, IEnumerable<IHistoryInformation> value);
     }
 }

@@ -24,8 +24,7 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories.CallHistoriesView.Pages
         /// </summary>
         private async void SearchButton_Click(object sender, EventArgs e)
         {
-            DateTime fromDateTime, toDateTime;
-            if (!CheckAndGetInput(out fromDateTime, out toDateTime))
+            if (!CheckAndGetInput(out DateTime fromDateTime, out DateTime toDateTime))
             {
                 return;
             }

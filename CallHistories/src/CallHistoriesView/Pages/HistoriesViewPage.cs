@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace Jp.Co.Talvolia.Alpha.CallHistories.CallHistoriesView.Pages
 {
-    public partial class HistoriesViewPage : System.Windows.Forms.UserControl
+    public partial class HistoriesViewPage : UserControl
     {
         /// <summary>
         /// Columns are indexed by position, so the table must already have at least seven columns
@@ -32,9 +32,9 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories.CallHistoriesView.Pages
 
             // Sorting is turned off so row order stays as the table gives it across live
             // refreshes.
-            foreach (var item in this.HistoriesDataGridView.Columns)
+            foreach (DataGridViewColumn column in this.HistoriesDataGridView.Columns)
             {
-                ((DataGridViewColumn)item).SortMode = DataGridViewColumnSortMode.NotSortable;
+                column.SortMode = DataGridViewColumnSortMode.NotSortable;
             }
 
             Controller.Instance.UpdateHistoriesView += OnUpdateHistoriesView;
@@ -61,7 +61,7 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories.CallHistoriesView.Pages
                 this.HistoriesDataGridView.ClearSelection();
                 // Rows may have been removed since the refresh, so indexes past the new row count
                 // are dropped before selecting.
-                selectedAddresses.OfType<Point>().Where(
+                selectedAddresses.Where(
                     address => address.X >= 0 && address.Y >= 0
                     && address.Y < Controller.Instance.HistoriesViewTable.Rows.Count)
                     .ToList().ForEach(address =>

@@ -71,7 +71,7 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories.CallHistoriesControl.CommandParser.
             // A failed write gives a failed result and OutputCount -1 (nothing written).
             return new DataOutputCommandResult(result)
             {
-                OutputCount = result ? historiesForFile.Count() : -1,
+                OutputCount = result ? historiesForFile.Count : -1,
                 HistoriesCount = tuple.Count,
                 FirstDateTime = tuple.FirstTime,
                 LastDateTime = tuple.LastTime

@@ -41,7 +41,7 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories.CallHistoriesControl.CommandParser.
             {
                 // Any exception from the write is logged and turned into a false result instead of
                 // being passed up to the caller.
-                Logger.Error($"CallHistories.json writing failure: " + exception.Message);
+                Logger.Error("CallHistories.json writing failure: " + exception.Message);
                 result = false;
             }
 
