@@ -30,7 +30,7 @@ namespace Jp.Co.Talvolia.Alpha.CallHistories.CallHistoriesControl.CommandParser.
         public bool FromFirst { get; set; }
 
         /// <summary>
-        /// 出力対象の些終了日時が最後が設定されているかを取得・設定します。
+        /// 出力対象の終了日時が最後が設定されているかを取得・設定します。
         /// </summary>
         public bool ToLast { get; set; }
 
